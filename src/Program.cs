@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace WOTLauncher
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // Must run before the first window is created, otherwise it throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new WOTLauncherMain());
+        }
+    }
+}
