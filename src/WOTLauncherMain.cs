@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
@@ -32,6 +33,23 @@ namespace WOTLauncher
         {
             string InstallLocation = (Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\WOT.EU.PRODUCTION", "InstallLocation", "") ?? "").ToString();
             return InstallLocation;
+        }
+
+        /// <summary>
+        /// Starts the executable, or shows why it could not be started (for example a missing
+        /// file) and returns null, so that the launcher stays open.
+        /// </summary>
+        private Process StartProcess(ProcessStartInfo startInfo)
+        {
+            try
+            {
+                return Process.Start(startInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                MessageBox.Show(this, ex.Message + "\n" + startInfo.FileName, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
         }
 
         private void buttonVeldaLioURL_Click(object sender, EventArgs e)
@@ -70,7 +88,7 @@ namespace WOTLauncher
                 {
                     string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath).ToString();
                     WorkPath += @"\WorldOfTanks.exe";
-                    Process LocalExe = Process.Start(WorkPath);
+                    Process LocalExe = StartProcess(new ProcessStartInfo(WorkPath));
                     // The launcher closes only when a process was actually started; otherwise it
                     // stays open for another try.
                     if (LocalExe != null)
@@ -87,7 +105,7 @@ namespace WOTLauncher
                     WorkingDirectory = InstallLocation,
                     FileName = string.Concat(InstallLocation, ExeLocation)
                 };
-                Process ExeProcess = Process.Start(WOTexe);
+                Process ExeProcess = StartProcess(WOTexe);
 
                 if (ExeProcess != null)
                 {
@@ -134,7 +152,7 @@ namespace WOTLauncher
                         WorkPath += @"\wgc_api.exe";
                         // Falls back to the launcher's own folder; the returned process is not
                         // used.
-                        Process LocalExe = Process.Start(WorkPath, "--verify-integrity");
+                        Process LocalExe = StartProcess(new ProcessStartInfo(WorkPath, "--verify-integrity"));
                     }
                 }
                 else
@@ -147,7 +165,7 @@ namespace WOTLauncher
                         FileName = InstallLocation = InstallLocation += @"\wgc_api.exe",
                         Arguments = "--verify-integrity"
                     };
-                    Process ExeProcess = Process.Start(WGCexe);
+                    Process ExeProcess = StartProcess(WGCexe);
                 }
             }
         }
@@ -165,7 +183,7 @@ namespace WOTLauncher
                     {
                         string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath).ToString();
                         WorkPath += @"\wgc_api.exe";
-                        Process LocalExe = Process.Start(WorkPath, "--update");
+                        Process LocalExe = StartProcess(new ProcessStartInfo(WorkPath, "--update"));
                     }
                 }
                 else
@@ -178,7 +196,7 @@ namespace WOTLauncher
                         FileName = InstallLocation = InstallLocation += @"\wgc_api.exe",
                         Arguments = "--update"
                     };
-                    Process ExeProcess = Process.Start(WGCexe);
+                    Process ExeProcess = StartProcess(WGCexe);
                 }
             }
         }

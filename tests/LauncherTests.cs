@@ -18,6 +18,8 @@ namespace WOTLauncher.Tests
         // The launcher's own folder for its fallbacks: the build copies the stand-ins here.
         private static readonly string OutputFolder = Path.GetDirectoryName(typeof(LauncherTests).Assembly.Location);
         private static readonly string InstallFolder = Path.GetFullPath(Path.Combine(OutputFolder, "../../../stubs/install"));
+        // tests/bin: holds neither the game nor the game center.
+        private static readonly string FolderWithoutGame = Path.GetDirectoryName(OutputFolder);
         private WOTLauncherMain form;
         private string log;
 
@@ -63,7 +65,12 @@ namespace WOTLauncher.Tests
         [Test]
         public void PlayStartsChosenArchitectureFromInstallFolderAndCloses()
         {
-            SetInstallLocation();
+            // A missing executable is reported and the launcher stays open.
+            SetInstallLocation(FolderWithoutGame);
+            Click(form, "buttonPlayWOT", DialogResult.OK);
+            Assert.IsFalse(form.IsDisposed);
+
+            SetInstallLocation(InstallFolder);
             ((ListBox)form.Controls["listBoxArchitecture"]).SelectedIndex = 1;
             Click(form, "buttonPlayWOT");
             Assert.IsTrue(form.IsDisposed);
@@ -84,6 +91,18 @@ namespace WOTLauncher.Tests
             Click(form, "buttonPlayWOT", DialogResult.No);
             Assert.IsFalse(form.IsDisposed);
 
+            string local = Path.Combine(OutputFolder, "WorldOfTanks.exe");
+            File.Move(local, local + ".aside");
+            try
+            {
+                Click(form, "buttonPlayWOT", DialogResult.Yes, DialogResult.OK);
+            }
+            finally
+            {
+                File.Move(local + ".aside", local);
+            }
+            Assert.IsFalse(form.IsDisposed);
+
             Click(form, "buttonPlayWOT", DialogResult.Yes);
             Assert.IsTrue(form.IsDisposed);
             string[] lines = ReadLog(1);
@@ -99,17 +118,25 @@ namespace WOTLauncher.Tests
             string[] lines = ReadLog(1);
             AssertStarted(lines[0], Path.Combine(OutputFolder, "wgc_api.exe"), "--verify-integrity", null);
 
-            SetInstallLocation();
+            SetInstallLocation(InstallFolder);
             Click(form, "buttonCheckIntegrity", DialogResult.Yes);
             lines = ReadLog(2);
             AssertStarted(lines[1], Path.Combine(InstallFolder, "wgc_api.exe"), "--verify-integrity", InstallFolder);
+            Assert.IsFalse(form.IsDisposed);
+
+            SetInstallLocation(FolderWithoutGame);
+            Click(form, "buttonCheckIntegrity", DialogResult.Yes, DialogResult.OK);
             Assert.IsFalse(form.IsDisposed);
         }
 
         [Test]
         public void CheckUpdateStartsGameCenterWithUpdate()
         {
-            SetInstallLocation();
+            SetInstallLocation(FolderWithoutGame);
+            Click(form, "buttonCheckUpdate", DialogResult.Yes, DialogResult.OK);
+            Assert.IsFalse(form.IsDisposed);
+
+            SetInstallLocation(InstallFolder);
             Click(form, "buttonCheckUpdate", DialogResult.Yes);
             AssertStarted(ReadLog(1)[0], Path.Combine(InstallFolder, "wgc_api.exe"), "--update", InstallFolder);
             Assert.IsFalse(form.IsDisposed);
@@ -137,9 +164,9 @@ namespace WOTLauncher.Tests
             return launcher;
         }
 
-        private static void SetInstallLocation()
+        private static void SetInstallLocation(string folder)
         {
-            Registry.SetValue(@"HKEY_CURRENT_USER\" + UninstallKey, "InstallLocation", InstallFolder);
+            Registry.SetValue(@"HKEY_CURRENT_USER\" + UninstallKey, "InstallLocation", folder);
         }
 
         private static void Raise(Control control, string method)
