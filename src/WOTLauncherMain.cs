@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Diagnostics;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
