@@ -148,22 +148,19 @@ namespace WOTLauncher
                     {
                         string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath).ToString();
                         WorkPath += @"\wgc_api.exe";
-                        // Falls back to the launcher's own folder; the returned process is not
-                        // used.
-                        Process LocalExe = StartProcess(new ProcessStartInfo(WorkPath, "--verify-integrity"));
+                        // Falls back to the launcher's own folder.
+                        StartProcess(new ProcessStartInfo(WorkPath, "--verify-integrity"));
                     }
                 }
                 else
                 {
-                    // Object initializers assign in order, so WorkingDirectory takes the bare
-                    // folder before the next line appends the executable name to InstallLocation.
                     ProcessStartInfo WGCexe = new ProcessStartInfo
                     {
                         WorkingDirectory = InstallLocation,
-                        FileName = InstallLocation = InstallLocation += @"\wgc_api.exe",
+                        FileName = InstallLocation + @"\wgc_api.exe",
                         Arguments = "--verify-integrity"
                     };
-                    Process ExeProcess = StartProcess(WGCexe);
+                    StartProcess(WGCexe);
                 }
             }
         }
@@ -181,20 +178,18 @@ namespace WOTLauncher
                     {
                         string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath).ToString();
                         WorkPath += @"\wgc_api.exe";
-                        Process LocalExe = StartProcess(new ProcessStartInfo(WorkPath, "--update"));
+                        StartProcess(new ProcessStartInfo(WorkPath, "--update"));
                     }
                 }
                 else
                 {
-                    // Same ordering as the integrity check: WorkingDirectory is read before
-                    // InstallLocation gets the executable name.
                     ProcessStartInfo WGCexe = new ProcessStartInfo
                     {
                         WorkingDirectory = InstallLocation,
-                        FileName = InstallLocation = InstallLocation += @"\wgc_api.exe",
+                        FileName = InstallLocation + @"\wgc_api.exe",
                         Arguments = "--update"
                     };
-                    Process ExeProcess = StartProcess(WGCexe);
+                    StartProcess(WGCexe);
                 }
             }
         }
