@@ -29,8 +29,7 @@ namespace WOTLauncher
         /// </summary>
         private string GetWotInstallLocation()
         {
-            string InstallLocation = (Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\WOT.EU.PRODUCTION", "InstallLocation", "") ?? "").ToString();
-            return InstallLocation;
+            return (Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\WOT.EU.PRODUCTION", "InstallLocation", "") ?? "").ToString();
         }
 
         /// <summary>
@@ -63,17 +62,17 @@ namespace WOTLauncher
         /// </summary>
         private void buttonPlayWOT_Click(object sender, EventArgs e)
         {
-            string ExeLocation = "";
+            string ExeLocation;
             switch (listBoxArchitecture.SelectedIndex)
             {
                 case 0:
-                    ExeLocation += @"\win32\WorldOfTanks.exe";
+                    ExeLocation = @"\win32\WorldOfTanks.exe";
                     break;
                 case 1:
-                    ExeLocation += @"\win64\WorldOfTanks.exe";
+                    ExeLocation = @"\win64\WorldOfTanks.exe";
                     break;
                 default:
-                    ExeLocation += @"\WorldOfTanks.exe";
+                    ExeLocation = @"\WorldOfTanks.exe";
                     break;
             }
             string InstallLocation = GetWotInstallLocation();
@@ -84,7 +83,7 @@ namespace WOTLauncher
                 DialogResult drWOT = MessageBox.Show(this, "Klíč registru \"InstallLocation\" nebyl nalezen.\nZkusím spustit místní soubor \"WorldOfTanks.exe\"\n\nChcete pokračovat?", "ERROR: Složka \"World of Tanks\" nebyla nalezena!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (drWOT == DialogResult.Yes)
                 {
-                    string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath).ToString();
+                    string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                     WorkPath += @"\WorldOfTanks.exe";
                     Process LocalExe = StartProcess(new ProcessStartInfo(WorkPath));
                     // The launcher closes only when a process was actually started; otherwise it
@@ -146,7 +145,7 @@ namespace WOTLauncher
                     DialogResult drInstallLocation = MessageBox.Show(this, "Klíč registru \"InstallLocation\" nebyl nalezen.\nZkusím spustit místní soubor wgc_api.exe.\n\n!! POZOR !! Může se stát, že se tento launcher spustí znovu!\nV tom případě ho zavřete a použijte přímo soubor wgc_api.exe\n\nChcete pokračovat ve spouštění \"Wargaming.net Game Center\"?", "ERROR: Složka \"World of Tanks\" nebyla nalezena!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (drInstallLocation == DialogResult.Yes)
                     {
-                        string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath).ToString();
+                        string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                         WorkPath += @"\wgc_api.exe";
                         // Falls back to the launcher's own folder.
                         StartProcess(new ProcessStartInfo(WorkPath, "--verify-integrity"));
@@ -176,7 +175,7 @@ namespace WOTLauncher
                     DialogResult drInstallLocation = MessageBox.Show(this, "Klíč registru \"InstallLocation\" nebyl nalezen.\nZkusím spustit místní soubor wgc_api.exe.\n\n!! POZOR !! Může se stát, že se tento launcher spustí znovu!\nV tom případě ho zavřete a použijte přímo soubor wgc_api.exe\n\nChcete pokračovat ve spouštění \"Wargaming.net Game Center\"?", "ERROR: Složka \"World of Tanks\" nebyla nalezena!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (drInstallLocation == DialogResult.Yes)
                     {
-                        string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath).ToString();
+                        string WorkPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                         WorkPath += @"\wgc_api.exe";
                         StartProcess(new ProcessStartInfo(WorkPath, "--update"));
                     }
