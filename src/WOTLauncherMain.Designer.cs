@@ -179,7 +179,7 @@ namespace WOTLauncher
             this.Name = "WOTLauncherMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "World of Tanks Launcher [ALPHA 2d] by LauncherAuthor";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.WOTLauncherMain_Load);
             this.ResumeLayout(false);
 
         }

@@ -18,7 +18,7 @@ namespace WOTLauncher
             listBoxArchitecture.SelectedIndex = 0;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void WOTLauncherMain_Load(object sender, EventArgs e)
         {
 
         }
